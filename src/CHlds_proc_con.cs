@@ -46,10 +46,8 @@ namespace hlds_proc_con
 			while (true)							// this is the console input loop
 				{
 					Console.Write( ">" );
-					// ReadLine returns null at end of input, which is not "exit" and is sent to
-					// the service.
 					req = Console.ReadLine();		// get input
-					if (req == "exit")
+					if (req == null || req == "exit")
 					{
 						return;
 					}
